@@ -1,0 +1,30 @@
+using Xunit;
+
+public class DijalogTestovi
+{
+    [Fact]
+    public void Licenca_otvara_adresu_a_ok_skriva_dijalog()
+    {
+        Scena scena = Pomoc.Nova();
+
+        string izlaz = Pomoc.Klik(scena, "dugme_za_licencu", "dugme_za_licencu");
+        Assert.Contains("zvuk: Zvuci", izlaz);
+        Assert.Contains("URL: https://creativecommons.org/licenses/by/2.0/", izlaz);
+        Assert.True(scena.objekti["Dijalog"].activeSelf);
+
+        izlaz = Pomoc.Klik(scena, "dugme_ok", "dugme_ok");
+        Assert.Contains("zvuk: Zvuci", izlaz);
+        Assert.False(scena.objekti["Dijalog"].activeSelf);
+    }
+
+    [Fact]
+    public void Pustanje_na_drugom_dugmetu_ne_okida()
+    {
+        Scena scena = Pomoc.Nova();
+
+        string izlaz = Pomoc.Klik(scena, "dugme_ok", "dugme_back");
+
+        Assert.Equal("", izlaz);
+        Assert.True(scena.objekti["Dijalog"].activeSelf);
+    }
+}
