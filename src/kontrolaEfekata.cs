@@ -57,9 +57,9 @@ public class kontrolaEfekata : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-         // GetKey is true on every frame the key is held, so holding space steps through a filter
-         // each frame rather than once per press.
-         if (Input.GetKey(KeyCode.Space))
+         // GetKeyDown is true only in the frame the key goes down, so one press steps once however
+         // long the key is held.
+         if (Input.GetKeyDown(KeyCode.Space))
         {
             OdaberiEfekat(1);
         }

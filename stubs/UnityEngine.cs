@@ -307,14 +307,14 @@ namespace UnityEngine
     public static class Input
     {
         public static Vector3 mousePosition;
-        static HashSet<KeyCode> drzani = new HashSet<KeyCode>();
+        static HashSet<KeyCode> pritisnuti = new HashSet<KeyCode>();
         static HashSet<KeyCode> pusteni = new HashSet<KeyCode>();
         static bool pritisnuto;
         static bool pusteno;
 
-        public static bool GetKey(KeyCode taster)
+        public static bool GetKeyDown(KeyCode taster)
         {
-            return drzani.Contains(taster);
+            return pritisnuti.Contains(taster);
         }
 
         public static bool GetKeyUp(KeyCode taster)
@@ -334,14 +334,7 @@ namespace UnityEngine
 
         public static void SetKey(KeyCode taster, bool dole)
         {
-            if (dole)
-            {
-                drzani.Add(taster);
-            }
-            else if (drzani.Remove(taster))
-            {
-                pusteni.Add(taster);
-            }
+            (dole ? pritisnuti : pusteni).Add(taster);
         }
 
         public static void SetMouseButton(Vector3 tacka, bool dole)
@@ -353,6 +346,7 @@ namespace UnityEngine
 
         internal static void KrajFrejma()
         {
+            pritisnuti.Clear();
             pusteni.Clear();
             pritisnuto = false;
             pusteno = false;

@@ -28,6 +28,23 @@ public class EfektiTestovi
     }
 
     [Fact]
+    public void Razmak_drzan_vise_frejmova_korak_je_jedan()
+    {
+        Scena scena = Pomoc.Nova();
+
+        Input.SetKey(KeyCode.Space, true);
+        for (int i = 0; i < 5; i++)
+        {
+            PlayerLoop.RunFrame();
+        }
+        Input.SetKey(KeyCode.Space, false);
+        PlayerLoop.RunFrame();
+
+        Assert.Equal("THERMAL VISION", scena.ime_efekta.text);
+        Assert.Equal(1, PlayerPrefs.GetInt("IndeksEfekta"));
+    }
+
+    [Fact]
     public void Prethodni_sa_pocetka_ide_na_poslednji_i_sledeci_nazad_na_prvi()
     {
         Scena scena = Pomoc.Nova();
