@@ -21,10 +21,10 @@ public class kontrolaTimerDijalog : MonoBehaviour {
     // Update is called once per frame
     void Update () {
 
-        // The press only records which of the five buttons was hit. A press on anything else
-        // leaves the previous record unchanged.
+        // The press only records which of the five buttons was hit.
         if (Input.GetMouseButtonDown(0))
         {
+            temp_transform = null;
             RaycastHit hit;
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             if (Physics.Raycast(ray, out hit))

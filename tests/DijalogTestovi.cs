@@ -27,4 +27,19 @@ public class DijalogTestovi
         Assert.Equal("", izlaz);
         Assert.True(scena.objekti["Dijalog"].activeSelf);
     }
+
+    [Fact]
+    public void Pritisak_van_dugmeta_zaboravlja_raniji_pritisak()
+    {
+        Scena scena = Pomoc.Nova();
+        scena.tacke["prazno"] = "540 1800";
+        Pomoc.Klik(scena, "dugme_ok", "prazno");
+
+        string izlaz = Pomoc.Klik(scena, "prazno", "dugme_ok");
+
+        Assert.Equal("", izlaz);
+        Assert.True(scena.objekti["Dijalog"].activeSelf);
+        Pomoc.Klik(scena, "dugme_ok", "dugme_ok");
+        Assert.False(scena.objekti["Dijalog"].activeSelf);
+    }
 }
