@@ -38,7 +38,7 @@ namespace UnityEngine
         internal void Pozovi(string metod)
         {
             MethodInfo m = GetType().GetMethod(metod, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (m != null && m.GetParameters().Length == 0)
+            if (m != null)
             {
                 m.Invoke(this, null);
             }
@@ -243,21 +243,22 @@ namespace UnityEngine
             return new Vector3(p.x + (tacka.x / Screen.width - 0.5f) * sirina, p.y + (tacka.y / Screen.height - 0.5f) * visina, p.z + tacka.z);
         }
 
+        /// <summary>
+        /// The ray starts in the camera's plane and goes along its forward axis, +z.
+        /// </summary>
         public Ray ScreenPointToRay(Vector3 tacka)
         {
-            return new Ray(ScreenToWorldPoint(new Vector3(tacka.x, tacka.y, 0f)), new Vector3(0f, 0f, 1f));
+            return new Ray(ScreenToWorldPoint(new Vector3(tacka.x, tacka.y, 0f)));
         }
     }
 
     public struct Ray
     {
         public Vector3 origin;
-        public Vector3 direction;
 
-        public Ray(Vector3 origin, Vector3 direction)
+        public Ray(Vector3 origin)
         {
             this.origin = origin;
-            this.direction = direction;
         }
     }
 
@@ -414,10 +415,10 @@ namespace UnityEngine
             Upisi(kljuc, vrednost.ToString(CultureInfo.InvariantCulture));
         }
 
-        public static string GetString(string kljuc, string podrazumevano = "")
+        public static string GetString(string kljuc)
         {
             string vrednost;
-            return Vrednosti().TryGetValue(kljuc, out vrednost) ? vrednost : podrazumevano;
+            return Vrednosti().TryGetValue(kljuc, out vrednost) ? vrednost : "";
         }
 
         public static void SetString(string kljuc, string vrednost)
@@ -471,7 +472,6 @@ namespace UnityEngine
                 return null;
             }
             TextAsset asset = new TextAsset();
-            asset.name = Path.GetFileName(putanja);
             asset.text = File.ReadAllText(fajl);
             return asset;
         }
