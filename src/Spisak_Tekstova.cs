@@ -185,17 +185,13 @@ public class Spisak_Tekstova : MonoBehaviour {
         float[] nizNoviRedovi = new float[Row.ChildNodes.Count];
 
 
-        for (int i = 0; i < tekstovi.Length; i++)
-        {
-            tekstovi[i].osnovna_pozicija = tekstovi[i].transform_teksta.localPosition;
-        }
-
-        // The base scale is captured only on the first call. Later languages multiply from it
-        // instead of from an already scaled value.
+        // The base position and scale are captured only on the first call. Later languages offset
+        // and multiply from them instead of from an already shifted or scaled value.
         if (setovane_osnovne_pozicije_i_skale == false)
         {
             for (int i = 0; i < tekstovi.Length; i++)
             {
+                tekstovi[i].osnovna_pozicija = tekstovi[i].transform_teksta.localPosition;
                 tekstovi[i].osnovna_skala_ = tekstovi[i].transform_teksta.localScale;
 
             }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Xml;
 using UnityEngine;
 using Xunit;
@@ -56,6 +58,24 @@ public class JezikTestovi
         // The base scale is kept from the first load, so a scale of 1 brings the text back.
         scena.Izvrsi("send Spisak_Tekstova Promeni_Jezik_Po_Indeksu 0");
         Assert.Equal(1f, scena.tekstovi[0].transform.localScale.x, 3);
+    }
+
+    [Fact]
+    public void Pomeraj_x_se_racuna_od_osnovne_pozicije_i_pri_drugoj_promeni()
+    {
+        string xml = "<tekstovi>";
+        for (int i = 0; i < 20; i++)
+        {
+            xml += "<t s=\"1\" x=\"0.5\" y=\"0\" r=\"1\">" + i + "</t>";
+        }
+        File.WriteAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "Lokalizacija", "Pomeren.xml"), xml + "</tekstovi>");
+        Scena scena = Pomoc.Nova();
+        float x = scena.tekstovi[0].transform.localPosition.x;
+
+        scena.Izvrsi("send Spisak_Tekstova Promeni_Jezik Pomeren");
+        scena.Izvrsi("send Spisak_Tekstova Promeni_Jezik Pomeren");
+
+        Assert.Equal(x + 0.5f, scena.tekstovi[0].transform.localPosition.x, 3);
     }
 
     [Fact]
