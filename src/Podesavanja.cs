@@ -165,12 +165,11 @@ public class Podesavanja : MonoBehaviour {
 
         telefon = true;
 
-        // visina takes Screen.width, so racio is height/width. Example: portrait 1080x1920 gives
-        // 1.78.
-        int visina_ekrana = Screen.width;
-        int sirina_ekrana = Screen.height;
+        // racio is height/width. Example: portrait 1080x1920 gives 1.78.
+        int sirina_ekrana = Screen.width;
+        int visina_ekrana = Screen.height;
 
-        float racio = (float)sirina_ekrana / (float)visina_ekrana;
+        float racio = (float)visina_ekrana / sirina_ekrana;
         
         // Checked from the top down. 16:9 (1.78) gives _9_16, 15:9 (1.67) gives _9_15, 16:10
         // (1.60) gives _10_16, 3:2 (1.50) gives _10_15, and 4:3 (1.33) gives _3_4. Landscape
