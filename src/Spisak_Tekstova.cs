@@ -203,10 +203,10 @@ public class Spisak_Tekstova : MonoBehaviour {
             text_from_xml[i] = Row.ChildNodes[i].InnerText;
             // Invariant culture makes "0.8" parse the same on devices whose locale uses a decimal
             // comma.
-            nizSkala[i] = float.Parse(Row.ChildNodes[i].Attributes[0].Value.ToString(), CultureInfo.InvariantCulture);
-            nizOffset_x[i] = float.Parse(Row.ChildNodes[i].Attributes[1].Value.ToString(), CultureInfo.InvariantCulture);
-            nizOffset_y[i] = float.Parse(Row.ChildNodes[i].Attributes[2].Value.ToString(), CultureInfo.InvariantCulture);
-            nizNoviRedovi[i] = float.Parse(Row.ChildNodes[i].Attributes[3].Value.ToString(), CultureInfo.InvariantCulture);
+            nizSkala[i] = float.Parse(Row.ChildNodes[i].Attributes[0].Value, CultureInfo.InvariantCulture);
+            nizOffset_x[i] = float.Parse(Row.ChildNodes[i].Attributes[1].Value, CultureInfo.InvariantCulture);
+            nizOffset_y[i] = float.Parse(Row.ChildNodes[i].Attributes[2].Value, CultureInfo.InvariantCulture);
+            nizNoviRedovi[i] = float.Parse(Row.ChildNodes[i].Attributes[3].Value, CultureInfo.InvariantCulture);
             //ovde dodao da ucita i sirine novih redova
         }
 
